@@ -1,0 +1,31 @@
+// Stand-in for the maker's Sunny.DB library, which cannot be had here: the SQL Server database behind it
+// is replaced by the SQLite file that the connection string names, opened through Mono.Data.Sqlite.
+using Mono.Data.Sqlite;
+using System.Data;
+using System.Text.RegularExpressions;
+
+namespace Sunny.DB
+{
+    public class SqlContext
+    {
+        private readonly string connectionString;
+
+        public SqlContext(string connectionString)
+        {
+            this.connectionString = connectionString;
+        }
+
+        public DataSet ExecuteDataSet(string sql)
+        {
+            // SQLite has no database or schema part: [MobileBilling_Dev].[dbo].[Table] becomes [Table].
+            string sqliteSql = Regex.Replace(sql, @"\[[^\]]*\]\.\[[^\]]*\]\.(?=\[)", string.Empty);
+            DataSet result = new DataSet();
+            using (SqliteConnection connection = new SqliteConnection(this.connectionString))
+            using (SqliteDataAdapter adapter = new SqliteDataAdapter(sqliteSql, connection))
+            {
+                adapter.Fill(result);
+            }
+            return result;
+        }
+    }
+}
