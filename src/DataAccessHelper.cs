@@ -42,10 +42,7 @@ namespace MOAcceptanceFilegenerator
             
             string strSql = string.Format(sqlStringFormat, maxCount, moName?.Replace("'", "''"));
 
-            if (!string.IsNullOrEmpty(filters))
-            {
-                strSql = string.Format(strSql, maxCount, filters);
-            }
+            strSql = string.Format(strSql, maxCount, filters);
 
             var ds = SqlRepository.Context.ExecuteDataSet(strSql);
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)

@@ -15,6 +15,7 @@ namespace MOAcceptanceFilegenerator
             string fileName = GetFileName(MoName, startDt);
 
             var fullFilePath = Path.Combine(Constants.CurrentExecuteDir, Constants.AcceptanceFileFolder, fileName);
+            Directory.CreateDirectory(Path.GetDirectoryName(fullFilePath));
             StringBuilder fileContent = new StringBuilder(); ;
 
 
