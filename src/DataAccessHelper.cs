@@ -22,7 +22,7 @@ namespace MOAcceptanceFilegenerator
             List<string> result = new List<string>();
 
 
-            string strSql = string.Format(@"select distinct [mo_id] from [MobileBilling_Dev].[dbo].[MoConfigurations]");
+            string strSql = string.Format(@"select distinct [mo_id] from [dbo].[MoConfigurations]");
             var ds = SqlRepository.Context.ExecuteDataSet(strSql);
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {

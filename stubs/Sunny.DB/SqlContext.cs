@@ -17,8 +17,9 @@ namespace Sunny.DB
 
         public DataSet ExecuteDataSet(string sql)
         {
-            // SQLite has no database or schema part: [MobileBilling_Dev].[dbo].[Table] becomes [Table].
-            string sqliteSql = Regex.Replace(sql, @"\[[^\]]*\]\.\[[^\]]*\]\.(?=\[)", string.Empty);
+            // SQLite has no schema part: [dbo].[Table] becomes [Table]. A database part stays, and SQLite reads it as
+            // another database, not the file that the connection string opens.
+            string sqliteSql = Regex.Replace(sql, @"\[dbo\]\.(?=\[)", string.Empty);
             DataSet result = new DataSet();
             using (SqliteConnection connection = new SqliteConnection(this.connectionString))
             using (SqliteDataAdapter adapter = new SqliteDataAdapter(sqliteSql, connection))
