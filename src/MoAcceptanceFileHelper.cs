@@ -16,15 +16,13 @@ namespace MOAcceptanceFilegenerator
 
             var fullFilePath = Path.Combine(Constants.CurrentExecuteDir, Constants.AcceptanceFileFolder, fileName);
             Directory.CreateDirectory(Path.GetDirectoryName(fullFilePath));
-            StringBuilder fileContent = new StringBuilder(); ;
+            StringBuilder fileContent = new StringBuilder();
 
-
-
-            fileContent.AppendLine(string.Format(Constants.FirstLineFormat, (records.Count()), records.Select(p => p.GROSS_AMOUNT).Sum()));
+            fileContent.AppendLine(string.Format(Constants.FirstLineFormat, records.Count(), records.Select(p => p.GROSS_AMOUNT).Sum()));
             fileContent.AppendLine(Constants.DataHeader);
             records.ForEach(r => fileContent.AppendLine(r.ToString()));
 
-            File.WriteAllText(fullFilePath, fileContent.ToString(), System.Text.Encoding.ASCII);
+            File.WriteAllText(fullFilePath, fileContent.ToString(), Encoding.ASCII);
 
             return fullFilePath;
         }
