@@ -12,8 +12,7 @@ namespace MOAcceptanceFilegenerator
     {
         static DataAccessHelper()
         {
-            SqlContext context = new SqlContext(ConfigurationManager.ConnectionStrings["MoBillingAppDb"].ToString());
-            SqlRepository.Context = context;
+            SqlRepository.Context = new SqlContext(ConfigurationManager.ConnectionStrings["MoBillingAppDb"].ToString());
         }
 
 
