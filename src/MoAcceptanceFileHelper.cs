@@ -30,9 +30,9 @@ namespace MOAcceptanceFilegenerator
 
         private static string GetFileName(string MoName, DateTime startDt)
         {
-            DateTime endInMonth = startDt.AddMonths(1);
-            endInMonth = new DateTime(endInMonth.Year, endInMonth.Month, 1);
-            DateTime endOfMonth = endInMonth.AddTicks(-1);
+            DateTime nextMonth = startDt.AddMonths(1);
+            nextMonth = new DateTime(nextMonth.Year, nextMonth.Month, 1);
+            DateTime endOfMonth = nextMonth.AddTicks(-1);
             return string.Format(Constants.AcceptanceFileNameFormart, MoName, startDt, endOfMonth);
         }
     }
